@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Game
+{
+	public static bool isReadyForAppStore = true;
+	public static int isAllThemeUnlocked;
+	public static int noOfCoinsLeft;
+	public static void SaveGameSettings ()
+	{
+		PlayerPrefs.SetInt ("Coins Left", noOfCoinsLeft);
+		PlayerPrefs.SetInt ("All Themes Unlocked", isAllThemeUnlocked);
+	}
+}
